@@ -198,7 +198,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade
         {
             _ipv4 = ip;
             _type = type;
-            _desc = type == EM_DEVICE_TYPE.AL ? "我司设备" : "未知设备";
+            _desc = type == EM_DEVICE_TYPE.ALDevice ? "我司设备" : "未知设备";
             _mac = mac;
 
             _DeviceType = "";
@@ -399,7 +399,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade
                     }
 
                     // Only AL devices are upgraded, and other types return silently.
-                    if (_type == EM_DEVICE_TYPE.AL)
+                    if (_type == EM_DEVICE_TYPE.ALDevice)
                     {
                         Upgrade_Start_al(index);
                     }
@@ -420,7 +420,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade
             MyInvoker.InvokeHandlerThread(new MyInvokeHandler(
                 () =>
                 {
-                    if (_type == EM_DEVICE_TYPE.AL)
+                    if (_type == EM_DEVICE_TYPE.ALDevice)
                     {
                         Upgrade_Stop_al(index);
                     }

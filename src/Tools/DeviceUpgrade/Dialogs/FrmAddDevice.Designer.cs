@@ -32,13 +32,13 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmAddDevice));
             this.tabControl_all = new System.Windows.Forms.TabControl();
             this.tabPage_single_add = new System.Windows.Forms.TabPage();
-            this.button_single_add = new ZENNEVAN.CS.Window.Components.StyleButton(this.components);
+            this.button_single_add = new ZENNEVAN.CS.Tools.DeviceUpgrade.Components.StyleButton(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.ip_single = new ZENNEVAN.CS.Window.Controls.IPCtrl();
             this.tabPage_multi_add = new System.Windows.Forms.TabPage();
             this.label4 = new System.Windows.Forms.Label();
             this.ipCtrl_multi_submask = new ZENNEVAN.CS.Window.Controls.IPCtrl();
-            this.button_multi_add = new ZENNEVAN.CS.Window.Components.StyleButton(this.components);
+            this.button_multi_add = new ZENNEVAN.CS.Tools.DeviceUpgrade.Components.StyleButton(this.components);
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.ipCtrl_multi_end = new ZENNEVAN.CS.Window.Controls.IPCtrl();
@@ -193,11 +193,11 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
 
         //单IP添加
         private ZENNEVAN.CS.Window.Controls.IPCtrl ip_single;
-        private ZENNEVAN.CS.Window.Components.StyleButton button_single_add;
+        private ZENNEVAN.CS.Tools.DeviceUpgrade.Components.StyleButton button_single_add;
         private System.Windows.Forms.Label label1;
 
         //多IP添加
-        private ZENNEVAN.CS.Window.Components.StyleButton button_multi_add;
+        private ZENNEVAN.CS.Tools.DeviceUpgrade.Components.StyleButton button_multi_add;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
         private ZENNEVAN.CS.Window.Controls.IPCtrl ipCtrl_multi_end;

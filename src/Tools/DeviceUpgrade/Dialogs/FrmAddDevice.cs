@@ -37,7 +37,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
 
         public FrmAddDevice(ISubWindow wnd)
         {
-            this.rm = new System.Resources.ResourceManager(typeof(FrmOption));
+            this.rm = new System.Resources.ResourceManager(typeof(FrmAddDevice));
             this.string1 = this.rm.GetString("String1");
             this.string2 = this.rm.GetString("String2");
             this.string3 = this.rm.GetString("String3");

@@ -75,7 +75,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
             // 
             resources.ApplyResources(this.pictureBox_close, "pictureBox_close");
             this.pictureBox_close.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox_close.Image = global::ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs.ResImages.close_white_24_24;
+            this.pictureBox_close.Image = global::ZENNEVAN.CS.Tools.DeviceUpgrade.ResImages.close_white_24_24;
             this.pictureBox_close.Name = "pictureBox_close";
             this.pictureBox_close.TabStop = false;
             this.toolTip_info.SetToolTip(this.pictureBox_close, resources.GetString("pictureBox_close.ToolTip"));
@@ -99,7 +99,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
-            this.BackgroundImage = global::ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs.ResImages.bk_clr_1;
+            this.BackgroundImage = global::ZENNEVAN.CS.Tools.DeviceUpgrade.ResImages.bk_clr_1;
             this.Controls.Add(this.label_company);
             this.Controls.Add(this.pictureBox_close);
             this.Controls.Add(this.progressBar_info);

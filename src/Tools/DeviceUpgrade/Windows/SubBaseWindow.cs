@@ -1,9 +1,7 @@
-using ZENNEVAN.CS.Common.Log;
 using ZENNEVAN.CS.Window.UI.Docking;
 using System.Collections.Generic;
 using System;
 using System.Windows.Forms;
-using ZENNEVAN.CS.Common.Object;
 
 namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
 {
@@ -262,9 +260,9 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
             {
                 // Overwrites the device's own type with the one implied by this window's type. A
                 // window type with no mapping gives NONE.
-                type = (_wndType == IWindows.EM_WINDOW_TYPE.ALWindow) ? EM_DEVICE_TYPE.AL : 
-                    ((_wndType == IWindows.EM_WINDOW_TYPE.HKWindow) ? EM_DEVICE_TYPE.HK :
-                    ((_wndType == IWindows.EM_WINDOW_TYPE.DHWindow) ? EM_DEVICE_TYPE.DH : EM_DEVICE_TYPE.NONE));
+                type = (_wndType == IWindows.EM_WINDOW_TYPE.ALWindow) ? EM_DEVICE_TYPE.ALDevice : 
+                    ((_wndType == IWindows.EM_WINDOW_TYPE.HKWindow) ? EM_DEVICE_TYPE.HKDevice :
+                    ((_wndType == IWindows.EM_WINDOW_TYPE.DHWindow) ? EM_DEVICE_TYPE.DHDevice : EM_DEVICE_TYPE.Unknown));
                 device._Type = type;
                 _devices.Add(device);
             }
