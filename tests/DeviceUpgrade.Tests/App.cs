@@ -57,8 +57,12 @@ namespace DeviceUpgrade.Tests
         }
 
         // Invoke would carry the test thread's culture along; the UI thread's own is used instead.
-        public static void Ui(Action action) { using (ExecutionContext.SuppressFlow()) Main.Invoke(action); }
-        public static T Ui<T>(Func<T> func) { using (ExecutionContext.SuppressFlow()) return (T)Main.Invoke(func); }
+        public static void Ui(Action action) { Ui(() => { action(); return 0; }); }
+        public static T Ui<T>(Func<T> func)
+        {
+            if (!Main.InvokeRequired) return func();
+            using (ExecutionContext.SuppressFlow()) return (T)Main.Invoke(func);
+        }
         /// <summary>Runs a call that opens a modal dialog, without waiting for it.</summary>
         public static void Post(Action action) { using (ExecutionContext.SuppressFlow()) Main.BeginInvoke(action); }
 

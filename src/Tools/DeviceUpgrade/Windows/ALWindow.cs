@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 
 using ZENNEVAN.CS.Common.Delegate;
@@ -193,10 +194,11 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
                 ips[i].CopyTo(0, info.szIPs, i * 16, ips[i].Length);
             }
 
-            IntPtr ptr = Marshal.AllocHGlobal((int)info.dwSize);
+            IntPtr ptr = ToNative(info, (int)info.dwSize);
             try
             {
-                Marshal.StructureToPtr(info, ptr, false);
+                byte[] slots = Encoding.ASCII.GetBytes(info.szIPs);
+                Marshal.Copy(slots, 0, ptr + (int)Marshal.OffsetOf(typeof(STU_DEVICE_IP_SEARCH_INFO), "szIPs"), slots.Length);
                 NetClient.Net_SearchDevicesByIPs(ptr, _search_callback, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, 3000);
             }
             finally
@@ -238,10 +240,9 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
             info.reserved = new byte[240];
 
             bool activated;
-            IntPtr ptr = Marshal.AllocHGlobal((int)info.dwSize);
+            IntPtr ptr = ToNative(info, (int)info.dwSize);
             try
             {
-                Marshal.StructureToPtr(info, ptr, false);
                 activated = NetClient.Net_ActivateDevice(ptr, IntPtr.Zero);
             }
             finally
@@ -506,6 +507,16 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
         }
 
         #endregion
+
+        // Mono copies a char array field only up to its first NUL and writes no terminator, so the
+        // block is zeroed first, and the IP slots, which hold several strings, are copied as bytes.
+        private static IntPtr ToNative(object structure, int size)
+        {
+            IntPtr ptr = Marshal.AllocHGlobal(size);
+            Marshal.Copy(new byte[size], 0, ptr, size);
+            Marshal.StructureToPtr(structure, ptr, false);
+            return ptr;
+        }
 
         private static string ToText(char[] chars)
         {
