@@ -50,9 +50,11 @@ namespace DeviceUpgrade.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            WaitFor(() => typeof(WindowFactory).GetField("_mainWindow", Any).GetValue(null) is MainWindow m && m.IsHandleCreated && m.Visible);
+            WaitFor(() => typeof(WindowFactory).GetField("_mainWindow", Any).GetValue(null) is MainWindow m && m.IsHandleCreated);
             Main = (MainWindow)typeof(WindowFactory).GetField("_mainWindow", Any).GetValue(null);
-            WaitFor(() => Ui(() => !Application.OpenForms.OfType<FrmLoad>().Any()));
+            // The splash opens while the main window loads and closes by itself.
+            bool splash = false;
+            WaitFor(() => (splash |= Ui(() => Application.OpenForms.OfType<FrmLoad>().Any())) && !Ui(() => Application.OpenForms.OfType<FrmLoad>().Any()));
             Registry.LocalMachine.DeleteSubKeyTree(LanguageKey);
         }
 
