@@ -116,6 +116,13 @@ namespace DeviceUpgrade.Tests
             });
         }
 
+        /// <summary>The content of the selected document tab.</summary>
+        public static object ActiveContent()
+        {
+            object panel = Get(Main, "window_container");
+            return Ui(() => panel.GetType().GetProperty("ActiveContent").GetValue(panel));
+        }
+
         public static ALWindow Native { get { return (ALWindow)Main._NativeWindow; } }
 
         public static ListView List(ALWindow wnd) { return (ListView)Get(wnd, "listView_devices"); }

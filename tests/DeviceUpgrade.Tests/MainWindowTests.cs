@@ -13,12 +13,6 @@ namespace DeviceUpgrade.Tests
     /// <summary>Settings files, extra pages, closing, help and the window's own buttons.</summary>
     public class MainWindowTests
     {
-        private static object ActiveContent()
-        {
-            object panel = App.Get(App.Main, "window_container");
-            return App.Ui(() => panel.GetType().GetProperty("ActiveContent").GetValue(panel));
-        }
-
         [Fact]
         public void ExportThenImportRestoresTheSettingsWithTheirPasswordEncrypted()
         {
@@ -42,7 +36,7 @@ namespace DeviceUpgrade.Tests
             App.Ui(() => ((Button)App.Get(frm, "button_ok")).PerformClick());
             App.WaitFor(() => App.Main._ExtraWindows.Count == 1);
             ALWindow page = (ALWindow)App.Main._ExtraWindows[0];
-            Assert.Same(page, ActiveContent());
+            Assert.Same(page, App.ActiveContent());
             try
             {
                 App.AddDevices(page, "127.0.0.10");
@@ -60,7 +54,7 @@ namespace DeviceUpgrade.Tests
                 App.Ui(() => page.Close());
             }
             Assert.Empty(App.Main._ExtraWindows);
-            Assert.Same(App.Main._NativeWindow, ActiveContent());
+            Assert.Same(App.Main._NativeWindow, App.ActiveContent());
         }
 
         [Fact]

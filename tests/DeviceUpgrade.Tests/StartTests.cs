@@ -10,14 +10,8 @@ namespace DeviceUpgrade.Tests
         [Fact]
         public void MainWindowOpensWithTheNativePageAsActiveDocument()
         {
-            DockPanelContent();
             Assert.IsType<ALWindow>(App.Main._NativeWindow);
-        }
-
-        private static void DockPanelContent()
-        {
-            object panel = App.Get(App.Main, "window_container");
-            Assert.Same(App.Main._NativeWindow, App.Ui(() => panel.GetType().GetProperty("ActiveContent").GetValue(panel)));
+            Assert.Same(App.Main._NativeWindow, App.ActiveContent());
         }
 
         [Fact]
