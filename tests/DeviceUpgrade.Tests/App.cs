@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -25,6 +26,7 @@ namespace DeviceUpgrade.Tests
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         public static readonly MainWindow Main;
+        public static readonly FrmLoad Splash;
         public static readonly string Dir = Path.Combine(Path.GetTempPath(), "DeviceUpgradeTests");
 
         static App()
@@ -52,10 +54,45 @@ namespace DeviceUpgrade.Tests
             ui.Start();
             WaitFor(() => typeof(WindowFactory).GetField("_mainWindow", Any).GetValue(null) is MainWindow m && m.IsHandleCreated);
             Main = (MainWindow)typeof(WindowFactory).GetField("_mainWindow", Any).GetValue(null);
-            // The splash opens while the main window loads and closes by itself.
-            bool splash = false;
-            WaitFor(() => (splash |= Ui(() => Application.OpenForms.OfType<FrmLoad>().Any())) && !Ui(() => Application.OpenForms.OfType<FrmLoad>().Any()));
+            // The splash opens while the main window loads and closes by itself, unless the
+            // domain asks to keep it for a test of its own.
+            Splash = Form<FrmLoad>();
+            if (AppDomain.CurrentDomain.GetData("KeepSplash") == null)
+                WaitFor(() => !Ui(() => Application.OpenForms.OfType<FrmLoad>().Any()));
             Registry.LocalMachine.DeleteSubKeyTree(LanguageKey);
+        }
+
+        /// <summary>
+        /// Runs a test in a new application domain, where App starts a program of its own. A
+        /// failure there comes back as its text, since xunit's exceptions cannot cross domains.
+        /// </summary>
+        public static void InNewProgram(Action test, bool keepSplash = false)
+        {
+            AppDomain domain = AppDomain.CreateDomain("program", null, AppDomain.CurrentDomain.SetupInformation);
+            domain.SetData("Test", test.Method);
+            if (keepSplash) domain.SetData("KeepSplash", true);
+            try
+            {
+                domain.DoCallBack(RunTest);
+                string failure = (string)domain.GetData("Failure");
+                Assert.True(failure == null, failure);
+            }
+            finally { AppDomain.Unload(domain); }
+        }
+
+        static void RunTest()
+        {
+            try { ((MethodInfo)AppDomain.CurrentDomain.GetData("Test")).Invoke(null, null); }
+            catch (TargetInvocationException e) { AppDomain.CurrentDomain.SetData("Failure", e.InnerException.ToString()); }
+        }
+
+        /// <summary>Collects the exceptions that no code catches, on the UI thread or any other.</summary>
+        public static List<Exception> Errors()
+        {
+            List<Exception> errors = new List<Exception>();
+            AppDomain.CurrentDomain.UnhandledException += (s, e) => errors.Add((Exception)e.ExceptionObject);
+            Ui(() => Application.ThreadException += (s, e) => errors.Add(e.Exception));
+            return errors;
         }
 
         // Invoke would carry the test thread's culture along; the UI thread's own is used instead.

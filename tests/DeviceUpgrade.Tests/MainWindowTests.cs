@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using ZENNEVAN.CS.Tools.DeviceUpgrade;
@@ -68,6 +70,48 @@ namespace DeviceUpgrade.Tests
             System.Threading.Thread.Sleep(500);
             Assert.Empty(App.TakeMessages());
             Assert.True(App.Ui(() => App.Main.Visible));
+        }
+
+        [Fact]
+        public void YesClosesTheExtraPagesAndTheNativePageAndEndsTheProgram()
+        {
+            App.InNewProgram(CloseWithAnExtraPage);
+        }
+
+        static void CloseWithAnExtraPage()
+        {
+            List<Exception> errors = App.Errors();
+            App.Post(() => App.Click(App.Main, "pictureBox_add"));
+            FrmAddPage frm = App.Form<FrmAddPage>();
+            App.Ui(() => ((Button)App.Get(frm, "button_ok")).PerformClick());
+            App.WaitFor(() => App.Main._ExtraWindows.Count == 1);
+            Form page = (Form)App.Main._ExtraWindows[0];
+            App.Post(() => App.Click(App.Main, "pictureBox_close"));
+            FrmMessage ask = App.Form<FrmMessage>();
+            App.Ui(() => ((Button)App.Get(ask, "button_ok")).PerformClick());
+            App.WaitFor(() => App.Main.IsDisposed, 5000);
+            Assert.True(page.IsDisposed && ((Form)App.Main._NativeWindow).IsDisposed);
+            Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void ClosingTheSplashEarlyAsksOnceAndNoKeepsTheProgramRunning()
+        {
+            App.InNewProgram(CloseTheSplashEarly, keepSplash: true);
+        }
+
+        static void CloseTheSplashEarly()
+        {
+            List<Exception> errors = App.Errors();
+            App.Post(() => App.Click(App.Splash, "pictureBox_close"));
+            FrmMessage ask = App.Form<FrmMessage>();
+            App.Ui(() => ((Button)App.Get(ask, "button_cancel")).PerformClick());
+            // The loader thread still shows two texts and closes the splash with OK, about two
+            // seconds after it started.
+            Thread.Sleep(3000);
+            Assert.Empty(App.TakeMessages());
+            Assert.True(App.Ui(() => App.Main.Visible && !App.Splash.Visible));
+            Assert.Empty(errors);
         }
 
         [Fact]

@@ -25,7 +25,7 @@ namespace ZENNEVAN.CS.Common.Delegate
         public static void InvokeHandler(Control control, MyParamInvokeHandler handler, object param)
         {
             if (control.InvokeRequired)
-                control.Invoke(handler, param);
+                Invoke(control, handler, param);
             else
                 handler(param);
         }
@@ -34,7 +34,7 @@ namespace ZENNEVAN.CS.Common.Delegate
         public static void InvokeHandler(Form window, MyWindowInvokeHandler handler)
         {
             if (window.InvokeRequired)
-                window.Invoke(handler);
+                Invoke(window, handler);
             else
                 handler();
         }
@@ -43,9 +43,19 @@ namespace ZENNEVAN.CS.Common.Delegate
         public static void InvokeHandler(Form window, MyWindowParamInvokeHandler handler, object param)
         {
             if (window.InvokeRequired)
-                window.Invoke(handler, param);
+                Invoke(window, handler, param);
             else
                 handler(param);
+        }
+
+        /// <summary>
+        /// A control whose window is already gone (closed or disposed) takes no more handlers: the
+        /// call is dropped instead of throwing on the calling thread.
+        /// </summary>
+        private static void Invoke(Control control, System.Delegate handler, params object[] args)
+        {
+            try { control.Invoke(handler, args); }
+            catch (System.InvalidOperationException) when (!control.IsHandleCreated) { }
         }
 
         /// <summary>在新线程中执行</summary>

@@ -563,7 +563,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
             }
             // Sub pages are closed only after the user confirms, extra pages first and the native
             // page last.
-            foreach (ISubWindow wnds in _extra_windows)
+            foreach (ISubWindow wnds in _extra_windows.ToArray())
                 ((Form)wnds).Close();
             ((Form)_native_window).Close();
         }

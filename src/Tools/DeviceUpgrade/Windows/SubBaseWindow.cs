@@ -259,7 +259,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
             lock (_device_lock)
             {
                 // Overwrites the device's own type with the one implied by this window's type. A
-                // window type with no mapping gives NONE.
+                // window type with no mapping gives Unknown.
                 type = (_wndType == IWindows.EM_WINDOW_TYPE.ALWindow) ? EM_DEVICE_TYPE.ALDevice : 
                     ((_wndType == IWindows.EM_WINDOW_TYPE.HKWindow) ? EM_DEVICE_TYPE.HKDevice :
                     ((_wndType == IWindows.EM_WINDOW_TYPE.DHWindow) ? EM_DEVICE_TYPE.DHDevice : EM_DEVICE_TYPE.Unknown));
