@@ -44,7 +44,8 @@ namespace DeviceUpgrade.Tests
                 ((ZENNEVAN.CS.Window.Controls.IPCtrl)App.Get(frm, "ipCtrl_multi_submask")).IPv4 = "255.255.255.0";
                 App.Call(frm, "button_multi_add_Click", frm, EventArgs.Empty);
             });
-            App.WaitFor(() => App.Ui(() => !frm.Visible));
+            // The page searches the range once the dialog's ShowDialog has returned, all in one call.
+            App.WaitFor(() => App.Ui(() => App.List(wnd).Items.Count > 0), 5000);
             string[] ips = App.Ui(() => App.List(wnd).Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).OrderBy(s => s).ToArray());
             Assert.Equal(new[] { "127.0.0.10", "127.0.0.21" }, ips);
         }
