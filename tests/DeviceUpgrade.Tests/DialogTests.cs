@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Xunit;
 using ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs;
+using ZENNEVAN.CS.Tools.DeviceUpgrade.Windows;
 using ZENNEVAN.CS.Window.Controls;
 
 namespace DeviceUpgrade.Tests
@@ -24,6 +25,13 @@ namespace DeviceUpgrade.Tests
                 Assert.Equal(second, box.DialogResult);
                 box.Dispose();
             });
+            // Shown modally and closed by its close icon, the box still answers as promised.
+            DialogResult shown = DialogResult.None;
+            App.Post(() => shown = MyMessageBox.ShowDialog(App.Main, "text", "caption", buttons, MsgType.Info));
+            FrmMessage modal = App.Form<FrmMessage>();
+            App.Ui(() => App.Click(modal, "pictureBox_close"));
+            App.WaitFor(() => shown != DialogResult.None);
+            Assert.Equal(closed, shown);
         }
 
         private static FrmAddDevice AddDialog(string single, string begin, string end, string mask)
@@ -40,12 +48,15 @@ namespace DeviceUpgrade.Tests
         }
 
         [Theory]
-        [InlineData("button_single_add_Click", "", "Enter an IP address!")]
-        [InlineData("button_multi_add_Click", "10.0.1.200", "The begin and end addresses are not in one subnet!")]
-        [InlineData("button_multi_add_Click", "10.0.0.1", "The begin address must be below the end address!")]
-        public void AddDeviceRefusesBadInput(string button, string end, string message)
+        [InlineData("button_single_add_Click", "", "10.0.0.200", "255.255.255.0", "Enter an IP address!")]
+        [InlineData("button_single_add_Click", "10.0..", "10.0.0.200", "255.255.255.0", "Enter an IP address!")]
+        [InlineData("button_multi_add_Click", "", "10.0.0.", "255.255.255.0", "Enter the begin and end IP addresses!")]
+        [InlineData("button_multi_add_Click", "", "10.0.0.200", "255.255..", "Enter the subnet mask!")]
+        [InlineData("button_multi_add_Click", "", "10.0.1.200", "255.255.255.0", "The begin and end addresses are not in one subnet!")]
+        [InlineData("button_multi_add_Click", "", "10.0.0.1", "255.255.255.0", "The begin address must be below the end address!")]
+        public void AddDeviceRefusesBadInput(string button, string single, string end, string mask, string message)
         {
-            FrmAddDevice frm = AddDialog("", "10.0.0.100", end, "255.255.255.0");
+            FrmAddDevice frm = AddDialog(single, "10.0.0.100", end, mask);
             App.Ui(() => App.Call(frm, button, frm, EventArgs.Empty));
             Assert.Equal(new[] { message }, App.TakeMessages());
             Assert.NotEqual(DialogResult.OK, frm.DialogResult);

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using ZENNEVAN.CS.LIB.NetLibrary;
 using ZENNEVAN.CS.Tools.DeviceUpgrade;
 using ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs;
 using ZENNEVAN.CS.Tools.DeviceUpgrade.Windows;
@@ -147,11 +148,22 @@ namespace DeviceUpgrade.Tests
         {
             App.AddDevices(wnd, "127.0.0.21");
             App.Settings(wnd, App.Firmware("fw.bin", 1000), "admin12345");
-            App.Ui(() => App.Click(wnd, "button_start_all"));
+            // Two quick clicks log in and upgrade once: the SDK's login ids count the logins.
+            uint before = Login();
+            App.Ui(() => { App.Click(wnd, "button_start_all"); App.Click(wnd, "button_start_all"); });
             App.WaitFor(() => App.Cell(wnd, "127.0.0.21", 11) == "成功");
+            Assert.Equal(before + 2, Login());
             App.Ui(() => App.Click(wnd, "button_start_all"));
             App.WaitFor(() => App.Cell(wnd, "127.0.0.21", 12) == "不要连续升级,请确认设备已经重启！");
             Assert.Equal("成功", App.Cell(wnd, "127.0.0.21", 11));
+        }
+
+        private static uint Login()
+        {
+            int error = 0;
+            uint id = NetClient.Net_LoginDevice("127.0.0.21", 27778, "admin", "admin12345", IntPtr.Zero, ref error);
+            NetClient.Net_LogoutDevice(id);
+            return id;
         }
 
         [Fact]

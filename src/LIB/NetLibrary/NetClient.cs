@@ -3,6 +3,7 @@ namespace ZENNEVAN.CS.LIB.NetLibrary
     using System;
     using System.Runtime.InteropServices;
     using System.Security;
+    using System.Text;
 
     /// <summary>
     /// Static P/Invoke surface over netmanager.dll; every entry point uses StdCall and a relative
@@ -61,11 +62,11 @@ namespace ZENNEVAN.CS.LIB.NetLibrary
         [DllImport(".\\MyApi\\netmanager.dll", EntryPoint="Net_GetDeviceTime", CallingConvention=CallingConvention.StdCall)]
         public static extern bool Net_GetDeviceTime(uint loginId, ref STU_TIME deviceTime, int waitTime = 0x5dc);
         /// <summary>
-        /// A string passed by ref is marshalled as a fresh buffer, so nSize must match what the
-        /// native side may write.
+        /// The native side writes into the caller's buffer, so nSize must not exceed
+        /// serialNumber.Capacity.
         /// </summary>
         [DllImport(".\\MyApi\\netmanager.dll", EntryPoint="Net_GetSerialNumber", CallingConvention=CallingConvention.StdCall)]
-        public static extern bool Net_GetSerialNumber(uint loginId, ref string serialNumber, int nSize, int nWaitTime = 0x5dc);
+        public static extern bool Net_GetSerialNumber(uint loginId, StringBuilder serialNumber, int nSize, int nWaitTime = 0x5dc);
         [DllImport(".\\MyApi\\netmanager.dll", EntryPoint="Net_GetSessionID", CallingConvention=CallingConvention.StdCall)]
         public static extern uint Net_GetSessionID(uint loginId);
         /// <summary>
@@ -197,11 +198,11 @@ namespace ZENNEVAN.CS.LIB.NetLibrary
         [DllImport(".\\MyApi\\netmanager.dll", EntryPoint="Net_StopUpgrade", CallingConvention=CallingConvention.StdCall)]
         public static extern bool Net_StopUpgrade(uint upgradeId);
         /// <summary>
-        /// The out string is produced by the marshaller from the native buffer, so outBufSize
-        /// describes a buffer this signature itself does not allocate.
+        /// The reply is written into the caller's buffer, so outBufSize must not exceed
+        /// outBuffer.Capacity.
         /// </summary>
         [DllImport(".\\MyApi\\netmanager.dll", EntryPoint="Net_TransJsonByRpc", CallingConvention=CallingConvention.StdCall)]
-        public static extern bool Net_TransJsonByRpc(uint loginId, string inBuffer, uint inBufSize, out string outBuffer, uint outBufSize, IntPtr reserved, int waitTime = 0xbb8);
+        public static extern bool Net_TransJsonByRpc(uint loginId, string inBuffer, uint inBufSize, StringBuilder outBuffer, uint outBufSize, IntPtr reserved, int waitTime = 0xbb8);
         /// <summary>
         /// Polls progress for an upgrade started with Net_StartUpgrade; default wait 2000 ms.
         /// </summary>

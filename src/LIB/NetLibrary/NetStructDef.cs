@@ -295,13 +295,9 @@ namespace ZENNEVAN.CS.LIB.NetLibrary
         public Int32 picBufSize;
         /// <summary>回放缓冲区大小</summary>
         public Int32 playbackBufSize;
-        /// <summary>
-        /// The attribute asks for a 128-element array but the field is declared as a single Byte,
-        /// so the marshaled size depends on how the runtime treats this pairing. Check it against
-        /// Marshal.SizeOf before relying on the struct's size.
-        /// </summary>
+        /// <summary>128 reserved bytes, marshaled inline.</summary>
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 128)]
-        public Byte reserved;     // 保留字节
+        public Byte[] reserved;     // 保留字节
     };
 
     /// <summary>输出-批量文件下载参数</summary>
@@ -623,12 +619,9 @@ namespace ZENNEVAN.CS.LIB.NetLibrary
         public UInt32 minute;
         public UInt32 second;
         public UInt32 millisecond;
-        /// <summary>
-        /// The attribute asks for 2 elements but the field is a single Byte, so the trailing size
-        /// depends on how the runtime handles this; check Marshal.SizeOf against the native size.
-        /// </summary>
+        /// <summary>2 reserved bytes, marshaled inline.</summary>
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
-        public Byte reserved;     // 保留对齐
+        public Byte[] reserved;     // 保留对齐
     };
 
     /// <summary>自定义时间类件，精度为分钟</summary>

@@ -66,6 +66,9 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade
 
         private bool _stop_get_progress = false;
 
+        // Held by StartUpgrade's worker from its guard until the upgrade has started or failed.
+        private readonly object _upgrade_lock = new object();
+
         public NetParam _NetParam = new NetParam();
 
         //device info
@@ -320,6 +323,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade
 
             if (0 >= _NetParam._upgradeId)
             {
+                Logout_al();
                 _releated_subwindow.SetUpgradeProgress(index, 1.0f);
                 _releated_subwindow.SetUpgradeResult(index, "失败");
                 _releated_subwindow.SetUpgradeResultDesc(index, "升级准备阶段失败或发生异常！");
@@ -382,10 +386,11 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade
             }
 
             MyInvoker.InvokeHandlerThread(new MyInvokeHandler(
-                () => {
-                    // This check and the guard below run on the worker thread, so two quick clicks
-                    // can both pass before the status turns Running.
-                    if (_upgrade_status == EM_UPGRADE_STATUS.Running)
+                () => { lock (_upgrade_lock) {
+                    // This check and the guard below run on the worker thread under the device's
+                    // lock, held until Upgrade_Start_al has set an upgrade id, so of two quick
+                    // clicks only the first upgrades.
+                    if (_upgrade_status == EM_UPGRADE_STATUS.Running || 0 < _NetParam._upgradeId)
                     {
                         return;
                     }
@@ -405,7 +410,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade
                     }
 
                     return;
-                }), true);
+                } }), true);
 
         }
 
@@ -472,8 +477,9 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade
 
         public bool PingTest(bool showMsg = true)
         {
-            System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
-            System.Net.NetworkInformation.PingReply pr = ping.Send(this._ipv4, 3000);
+            System.Net.NetworkInformation.PingReply pr;
+            using (System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping())
+                pr = ping.Send(this._ipv4, 3000);
             if (System.Net.NetworkInformation.IPStatus.Success != pr.Status)
             {
                 if (showMsg)

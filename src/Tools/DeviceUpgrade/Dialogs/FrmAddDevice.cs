@@ -113,7 +113,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
         private void button_single_add_Click(object sender, EventArgs e)
         {
             //验证数据
-            if ("" == this.ip_single.IPv4)
+            if (!IPAddress.TryParse(this.ip_single.IPv4, out _))
             {
                 MyMessageBox.Show(this.string5,this.string4);
                 return;
@@ -123,8 +123,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
             // three Multi fields.
             IpAddType = 0;
 
-            // IPAddress.Parse throws FormatException if the control's text is not a full address.
-            // Only the empty case is checked above.
+            // The text was checked above as a full address, so Parse does not throw here.
             SingleIPv4 = IPAddress.Parse(this.ip_single.IPv4);
             
             //保存数据
@@ -137,14 +136,14 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
         private void button_multi_add_Click(object sender, System.EventArgs e)
         {
             //验证数据
-            if ("" == this.ipCtrl_multi_begin.IPv4 || "" == this.ipCtrl_multi_end.IPv4)
+            if (!IPAddress.TryParse(this.ipCtrl_multi_begin.IPv4, out _) || !IPAddress.TryParse(this.ipCtrl_multi_end.IPv4, out _))
             {
                 MyMessageBox.Show(this.string6, this.string4);
                 return;
             }
 
             //验证数据
-            if ("" == this.ipCtrl_multi_submask.IPv4)
+            if (!IPAddress.TryParse(this.ipCtrl_multi_submask.IPv4, out _))
             {
                 MyMessageBox.Show(this.string7, this.string4);
                 return;

@@ -65,6 +65,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
             // Layout waits for Load because SetPostion reads Owner, and Show(owner) or
             // ShowDialog(owner) sets it only after construction.
             Load += event_this_load;
+            FormClosing += event_this_closing;
 
             this.button_ok.Click += event_button_click;
             this.button_cancel.Click += event_button_click;
@@ -78,7 +79,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
             this.Height = 140;
 
             // This is the result when the form is closed without a button: No for YesNo, Cancel
-            // otherwise.
+            // otherwise. ShowDialog clears it, so event_this_closing sets No again for YesNo.
             this.DialogResult = this.msgBtn == MsgButton.YesNo ? DialogResult.No : DialogResult.Cancel;
         }
 
@@ -231,6 +232,15 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Dialogs
         private void event_this_load(object sender, EventArgs e)
         {
             LoadMsgFrame();
+        }
+
+        private void event_this_closing(object sender, FormClosingEventArgs e)
+        {
+            // A close without a button ends a modal dialog with Cancel.
+            if (msgBtn == MsgButton.YesNo && this.DialogResult == DialogResult.Cancel)
+            {
+                this.DialogResult = DialogResult.No;
+            }
         }
 
         private void event_button_click(object sender, EventArgs e)

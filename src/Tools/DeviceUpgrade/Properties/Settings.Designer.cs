@@ -12,5 +12,14 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("YOUR_KEY")]
+        public string DESKey {
+            get {
+                return ((string)(this["DESKey"]));
+            }
+        }
     }
 }

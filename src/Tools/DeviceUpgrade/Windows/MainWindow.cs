@@ -383,7 +383,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
         //初始化字段数据
         private void InitializeMembers()
         {
-            _des = new MyDES("YOUR_KEY");
+            _des = new MyDES(Properties.Settings.Default.DESKey);
             _extra_windows = new List<ISubWindow>();
         }
         //初始化其它组件
@@ -421,7 +421,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
             pictureBox_close.Click += new EventHandler(event_this_close);
 
             // These repeat the two subscriptions above, so one click runs event_this_minimum and
-            // event_this_close twice each. The closecount toggle in event_this_closing depends on
+            // event_this_close twice each. The closecount toggle in event_this_close depends on
             // this double call; removing one pair without changing that toggle makes every other
             // close click do nothing.
             pictureBox_min.Click += new EventHandler(event_this_minimum);
@@ -532,7 +532,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
         private void event_this_load(object sender, EventArgs e)
         {
             // FrmLoad is modal; if it returns Cancel the main window closes at once. That close
-            // passes through event_this_closing and its closecount toggle too.
+            // passes through event_this_closing too.
             FrmLoad f = new FrmLoad(this);
             if (DialogResult.Cancel == f.ShowDialog())
                 this.Close();
@@ -540,14 +540,6 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
         //窗口关闭事件
         void event_this_closing(object sender, FormClosingEventArgs e)
         {
-            // The counter toggles 1,0,1,0 across FormClosing events. Each click on
-            // pictureBox_close is wired twice, so one click calls Close twice; the second,
-            // even-numbered call is cancelled here so the checks and prompts below run once per
-            // click. Any other Close call also shifts the parity, so adding or removing a Close
-            // call changes which attempts get through.
-            closecount = (closecount = closecount + 1) % 2;
-            if (closecount == 0) { e.Cancel = true; return; }
-
             // Closing is refused while any page, native or extra, reports a device still
             // upgrading; the user only gets an info box and the window stays open.
             if (0 < UpgradingDeviceCount())
@@ -581,6 +573,11 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
         //退出程序
         private void event_this_close(object sender, EventArgs e)
         {
+            // The counter toggles 1,0,1,0 across these calls. Each click on pictureBox_close is
+            // wired twice; the second, even-numbered call is skipped so the checks and prompts of
+            // event_this_closing run once per click. Other closes do not touch the counter.
+            closecount = (closecount = closecount + 1) % 2;
+            if (closecount == 0) return;
             this.Close();
         }
         //最小化窗口
@@ -604,7 +601,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
             FrmOption frm = new FrmOption(this);
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog(this);
-
+            frm.Dispose();
         }
         //新增自定义升级页面
         private void event_this_add_page(object sender, EventArgs e)
@@ -612,6 +609,7 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
             ShowNotify(this.string4);
             FrmAddPage frm = new FrmAddPage();
             frm.ShowDialog(this);
+            frm.Dispose();
             ShowNotify("");
         }
         //导入升级配置
@@ -704,30 +702,34 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
         //显示打开文件对话框
         public String ShowOpenFileDialog(String title, String filter)
         {
-            OpenFileDialog file = new OpenFileDialog();
-            file.CheckPathExists = true;
-            file.RestoreDirectory = true;
-            file.Title = title;
-            file.Filter = filter;
+            using (OpenFileDialog file = new OpenFileDialog())
+            {
+                file.CheckPathExists = true;
+                file.RestoreDirectory = true;
+                file.Title = title;
+                file.Filter = filter;
 
-            if (DialogResult.OK != file.ShowDialog(this))
-                return null;
-            return file.FileName;
+                if (DialogResult.OK != file.ShowDialog(this))
+                    return null;
+                return file.FileName;
+            }
         }
         //显示保存文件路径对话框
         public String ShowSaveFileDialog(String title, String filter)
         {
-            SaveFileDialog file = new SaveFileDialog();
-            file.CheckPathExists = true;
-            file.RestoreDirectory = true;
-            file.Title = title;
-            file.Filter = filter;
-            file.AddExtension = true;
+            using (SaveFileDialog file = new SaveFileDialog())
+            {
+                file.CheckPathExists = true;
+                file.RestoreDirectory = true;
+                file.Title = title;
+                file.Filter = filter;
+                file.AddExtension = true;
 
 
-            if (DialogResult.OK != file.ShowDialog(this))
-                return null;
-            return file.FileName;
+                if (DialogResult.OK != file.ShowDialog(this))
+                    return null;
+                return file.FileName;
+            }
         }
         //导入升级配置
         public void ImportUpgradeCfg()

@@ -22,17 +22,17 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
         }
 
         /// <summary>
-        /// ShowDialog overloads block and return the choice. Closing without a button yields No or
-        /// Cancel.
+        /// ShowDialog overloads block and return the choice, then dispose the dialog. Closing
+        /// without a button yields No or Cancel.
         /// </summary>
         public static DialogResult ShowDialog(string text, string caption)
         {
-            return new FrmMessage(text, caption, MsgButton.OK, MsgType.Info).ShowDialog();
+            using (FrmMessage frm = new FrmMessage(text, caption, MsgButton.OK, MsgType.Info)) return frm.ShowDialog();
         }
 
         public static DialogResult ShowDialog(string text, string caption, MsgButton msgBtn, MsgType msgType)
         {
-            return new FrmMessage(text, caption, msgBtn, msgType).ShowDialog();
+            using (FrmMessage frm = new FrmMessage(text, caption, msgBtn, msgType)) return frm.ShowDialog();
         }
 
         /// <summary>
@@ -50,12 +50,12 @@ namespace ZENNEVAN.CS.Tools.DeviceUpgrade.Windows
 
         public static DialogResult ShowDialog(Form owner, string text, string caption)
         {
-            return new FrmMessage(text, caption, MsgButton.OK, MsgType.Info).ShowDialog(owner);
+            using (FrmMessage frm = new FrmMessage(text, caption, MsgButton.OK, MsgType.Info)) return frm.ShowDialog(owner);
         }
 
         public static DialogResult ShowDialog(Form owner, string text, string caption, MsgButton msgBtn, MsgType msgType)
         {
-            return new FrmMessage(text, caption, msgBtn, msgType).ShowDialog(owner);
+            using (FrmMessage frm = new FrmMessage(text, caption, msgBtn, msgType)) return frm.ShowDialog(owner);
         }
     }
 }
